@@ -372,7 +372,7 @@ public class Shooter : MonoBehaviour {
 			// Only exact power values play a sound; any other value from throw_ball_calculation
 			// plays nothing.
 			if ( power == 250 || power == 140){//for range 3
-				GetComponent<AudioSource>().PlayOneShot(swapmediumslow);
+				GetComponent<AudioSource>().PlayOneShot(swapfast);
 			}
 			else if (power == 100  ){//for range 2
 				GetComponent<AudioSource>().PlayOneShot(swapmediumfast);

@@ -84,8 +84,12 @@ public class TriggerZone : MonoBehaviour
 			
 			
 			// Slow motion starts only when the ball that hits holds a throw count of exactly 5.
+			// It also gives the last ball ten seconds for its cans to fall.
 			if(Shooter.total_throw_ball==5)
+			{
 			is_scene_start_with_slow_motion_timer=true;
+			Shooter.is_last_ball_collide_with_any_can=true;
+			}
 				
 		}
 		

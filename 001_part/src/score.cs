@@ -151,11 +151,11 @@ public void showscore_level1 () {
             ans -= b * 10;
             a = ans;
 
-            // In this branch slot 0 gets the ones digit and slot 3 gets the thousands digit.
-            Numbers_renderer[0].material.mainTexture = Numbers_texture[a];
-            Numbers_renderer[1].material.mainTexture = Numbers_texture[b];
-            Numbers_renderer[2].material.mainTexture = Numbers_texture[c];
-            Numbers_renderer[3].material.mainTexture = Numbers_texture[d];
+            // As in the shorter branches, slot 0 gets the highest digit and slot 3 the ones digit.
+            Numbers_renderer[0].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[1].material.mainTexture = Numbers_texture[c];
+            Numbers_renderer[2].material.mainTexture = Numbers_texture[b];
+            Numbers_renderer[3].material.mainTexture = Numbers_texture[a];
 
             Numbers_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -206,10 +206,10 @@ public void showscore_level2 () {
             ans -= b * 10;
             a = ans;
 
-            Numbers_renderer[0].material.mainTexture = Numbers_texture[a];
-            Numbers_renderer[1].material.mainTexture = Numbers_texture[b];
-            Numbers_renderer[2].material.mainTexture = Numbers_texture[c];
-            Numbers_renderer[3].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[0].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[1].material.mainTexture = Numbers_texture[c];
+            Numbers_renderer[2].material.mainTexture = Numbers_texture[b];
+            Numbers_renderer[3].material.mainTexture = Numbers_texture[a];
 
             Numbers_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -261,10 +261,10 @@ public void showscore_level3 () {
             ans -= b * 10;
             a = ans;
 
-            Numbers_renderer[0].material.mainTexture = Numbers_texture[a];
-            Numbers_renderer[1].material.mainTexture = Numbers_texture[b];
-            Numbers_renderer[2].material.mainTexture = Numbers_texture[c];
-            Numbers_renderer[3].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[0].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[1].material.mainTexture = Numbers_texture[c];
+            Numbers_renderer[2].material.mainTexture = Numbers_texture[b];
+            Numbers_renderer[3].material.mainTexture = Numbers_texture[a];
 
             Numbers_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -316,10 +316,10 @@ public void showscore_level4 () {
             ans -= b * 10;
             a = ans;
 
-            Numbers_renderer[0].material.mainTexture = Numbers_texture[a];
-            Numbers_renderer[1].material.mainTexture = Numbers_texture[b];
-            Numbers_renderer[2].material.mainTexture = Numbers_texture[c];
-            Numbers_renderer[3].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[0].material.mainTexture = Numbers_texture[d];
+            Numbers_renderer[1].material.mainTexture = Numbers_texture[c];
+            Numbers_renderer[2].material.mainTexture = Numbers_texture[b];
+            Numbers_renderer[3].material.mainTexture = Numbers_texture[a];
 
             Numbers_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -387,10 +387,10 @@ public void best_scoreshow_level1 () {
             ans -= b * 10;
             a = ans;
 
-            bestscore_renderer[0].material.mainTexture = Numbers_texture[a];
-            bestscore_renderer[1].material.mainTexture = Numbers_texture[b];
-            bestscore_renderer[2].material.mainTexture = Numbers_texture[c];
-            bestscore_renderer[3].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[0].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[1].material.mainTexture = Numbers_texture[c];
+            bestscore_renderer[2].material.mainTexture = Numbers_texture[b];
+            bestscore_renderer[3].material.mainTexture = Numbers_texture[a];
 
             bestscore_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -445,10 +445,10 @@ public void best_scoreshow_level2 () {
             ans -= b * 10;
             a = ans;
 
-            bestscore_renderer[0].material.mainTexture = Numbers_texture[a];
-            bestscore_renderer[1].material.mainTexture = Numbers_texture[b];
-            bestscore_renderer[2].material.mainTexture = Numbers_texture[c];
-            bestscore_renderer[3].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[0].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[1].material.mainTexture = Numbers_texture[c];
+            bestscore_renderer[2].material.mainTexture = Numbers_texture[b];
+            bestscore_renderer[3].material.mainTexture = Numbers_texture[a];
 
             bestscore_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -503,10 +503,10 @@ public void best_scoreshow_level3 () {
             ans -= b * 10;
             a = ans;
 
-            bestscore_renderer[0].material.mainTexture = Numbers_texture[a];
-            bestscore_renderer[1].material.mainTexture = Numbers_texture[b];
-            bestscore_renderer[2].material.mainTexture = Numbers_texture[c];
-            bestscore_renderer[3].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[0].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[1].material.mainTexture = Numbers_texture[c];
+            bestscore_renderer[2].material.mainTexture = Numbers_texture[b];
+            bestscore_renderer[3].material.mainTexture = Numbers_texture[a];
 
             bestscore_renderer[3].GetComponent<Renderer>().enabled = true;
     }
@@ -559,10 +559,10 @@ public void best_scoreshow_level4 () {
             ans -= b * 10;
             a = ans;
 
-            bestscore_renderer[0].material.mainTexture = Numbers_texture[a];
-            bestscore_renderer[1].material.mainTexture = Numbers_texture[b];
-            bestscore_renderer[2].material.mainTexture = Numbers_texture[c];
-            bestscore_renderer[3].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[0].material.mainTexture = Numbers_texture[d];
+            bestscore_renderer[1].material.mainTexture = Numbers_texture[c];
+            bestscore_renderer[2].material.mainTexture = Numbers_texture[b];
+            bestscore_renderer[3].material.mainTexture = Numbers_texture[a];
 
             bestscore_renderer[3].GetComponent<Renderer>().enabled = true;
     }

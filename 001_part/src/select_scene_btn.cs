@@ -20,8 +20,6 @@ public class select_scene_btn : MonoBehaviour {
 public void Start () {
 
     current_scene_index = PlayerPrefs.GetInt("current_scene_index");
-    // Read once here. A later unlock during this scene is not seen by select_scene.
-    unlock_scene = PlayerPrefs.GetInt("unlock_scene");
 
 }
 
@@ -36,13 +34,14 @@ public void select_scene () {
     // Reread on every press, so it reflects changes made after Start.
     current_scene_index = PlayerPrefs.GetInt("current_scene_index");
     selected_scene_index = current_scene_index;
+    // Stages are unlocked under "unlockscene"+N, and the index is the stage number less 1.
+    unlock_scene = PlayerPrefs.GetInt("unlockscene"+(selected_scene_index+1));
 
     Debug.Log("unlock_scene = "+unlock_scene);
 
 
-    // Loads the level only when the index is at or below the unlocked count. Both values are 0
-    // when missing.
-    if(selected_scene_index <= unlock_scene){
+    // Loads the level only when the selected stage is unlocked.
+    if(unlock_scene == 1){
         Application.LoadLevel("level1");
     }
 

@@ -354,9 +354,9 @@ public IEnumerator rightarrow()
   	public void openScenewindowshow(int objsceneno)
   	{
   		total_score=PlayerPrefs.GetInt("Total Score"+objsceneno);
-  		// The scene's score must be strictly greater than its target to set the flag, so being
-  		// equal to the target leaves it false.
-  		if(total_score<=Score_get_for_next_scene[objsceneno-1])
+  		// Reaching the target sets the flag, the same rule that unlocks the next scene, so the level
+  		// does not offer a scene that is already open.
+  		if(total_score<Score_get_for_next_scene[objsceneno-1])
   		{
 		Shooter.is_show_window_nextsceneopen=false;
   		}

@@ -60,7 +60,7 @@ public class Main_MenuCameraControl : MonoBehaviour {
 		else if(GUI.Button(rsb_pos,"",RateUs_btn))
 		{
 			GetComponent<AudioSource>().PlayOneShot(buttonsound);
-			StartCoroutine(MoreGames());
+			StartCoroutine(RateUS());
 		}
 		else if(GUI.Button(mgb_pos,"",MoreGames_btn))
 		{
