@@ -22,6 +22,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> doomed = new List<GameObject>();
 		internal static readonly List<Routine> routines = new List<Routine>();
 		internal static int frame;
+		// Game time since Reset, scaled by Time.timeScale.
 		public static double elapsed;
 		static double fixed_time;
 		static int? pending_level;
@@ -111,7 +112,7 @@ namespace UnityEngine
 			{
 				int index = pending_level.Value;
 				pending_level = null;
-				foreach (GameObject o in objects.Where(o => !o.kept && !(o.transform.parent != null && Root(o).kept)).ToList()) Remove(o);
+				foreach (GameObject o in objects.Where(o => !Root(o).kept).ToList()) Remove(o);
 				loadedLevel = scenes[index].name;
 				Print("level loaded: " + loadedLevel);
 				scenes[index].build();
@@ -200,7 +201,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Engine.prefs[key] = value; }
 	}
 
-	public enum RuntimePlatform { LinuxPlayer, WindowsPlayer, OSXPlayer, Android, IPhonePlayer }
+	public enum RuntimePlatform { LinuxPlayer, Android }
 
 	public static class Application
 	{

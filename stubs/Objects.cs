@@ -53,7 +53,6 @@ namespace UnityEngine
 		}
 
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return active_self; } }
 		public bool activeInHierarchy
 		{
 			get { return active_self && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }

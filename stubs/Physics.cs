@@ -15,7 +15,6 @@ namespace UnityEngine
 
 	public abstract class Collider : Component
 	{
-		public bool enabled = true;
 		internal abstract Vector3 Min { get; }
 		internal abstract Vector3 Max { get; }
 	}
@@ -54,7 +53,7 @@ namespace UnityEngine
 
 		static List<Collider> Colliders()
 		{
-			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToList();
+			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).ToList();
 		}
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo)
@@ -101,7 +100,7 @@ namespace UnityEngine
 				{
 					b.transform.position = b.transform.position + b.velocity * (dt / steps);
 					Collider own = b.GetComponent<Collider>();
-					if (own == null || !own.enabled) continue;
+					if (own == null) continue;
 					foreach (Collider other in colliders)
 						if (other.gameObject != b.gameObject && Separate(b, own, other))
 							touching.Add(own.GetHashCode() < other.GetHashCode() ? (own, other) : (other, own));
