@@ -75,10 +75,11 @@ namespace UnityEngine
 
 		static bool Alive(MonoBehaviour b) { return b.enabled && b.gameObject.in_scene && b.gameObject.activeInHierarchy; }
 
-		static void Each(string name, bool only_started)
+		// Calls the method on every started behaviour that is still alive when its turn comes.
+		static void Each(string name)
 		{
 			foreach (MonoBehaviour b in Live())
-				if (Alive(b) && (b.started || !only_started))
+				if (Alive(b) && b.started)
 				{
 					if (name == "OnGUI") GUI.matrix = Matrix4x4.identity;
 					Call(b, name);
@@ -99,15 +100,15 @@ namespace UnityEngine
 			while (fixed_time + Time.fixedDeltaTime <= elapsed + 1e-6)
 			{
 				fixed_time += Time.fixedDeltaTime;
-				Each("FixedUpdate", true);
+				Each("FixedUpdate");
 				Physics.Step(Time.fixedDeltaTime);
 			}
-			Each("Update", true);
+			Each("Update");
 			foreach (Routine r in routines.ToList())
 				if (!Alive(r.owner)) routines.Remove(r);
 				else if (r.frame < frame && elapsed >= r.resume_at - 1e-6 && !r.Advance()) routines.Remove(r);
 			GUI.drawn.Clear();
-			Each("OnGUI", true);
+			Each("OnGUI");
 			if (pending_level != null)
 			{
 				int index = pending_level.Value;
