@@ -46,9 +46,10 @@ public static class Scenes
 		o.AddComponent<BoxCollider>().size = new Vector3(x, y, z);
 	}
 
-	static Renderer[] Digits(string name, GameObject parent)
+	// step 3 lays renderer 0 at the left (the score board's order), -3 at the right (setscores fills ones place first).
+	static Renderer[] Digits(string name, GameObject parent, int step = 3)
 	{
-		return Enumerable.Range(0, 4).Select(i => Shown(Obj(name + i, 3 * i, 0, 0, parent), "0")).ToArray();
+		return Enumerable.Range(0, 4).Select(i => Shown(Obj(name + i, step * i, 0, 0, parent), "0")).ToArray();
 	}
 
 	static Button Btn(string name, GameObject parent, Action onClick)
@@ -237,8 +238,8 @@ public static class Scenes
 		result.sceneNo = stage;
 		result.scene_name = name;
 		result.best_score_texture = digits;
-		result.best_score_renderer = Digits("failed_best", failed);
-		result.totalscore_renderer = Digits("failed_round", failed);
+		result.best_score_renderer = Digits("failed_best", failed, -3);
+		result.totalscore_renderer = Digits("failed_round", failed, -3);
 		result.tryagain_selector = new[] { Tex("retry"), Tex("retry_lit") };
 		GameObject retry = Obj("tryagain", 0, 0, 0, failed, "tryagain");
 		Solid(retry, 8, 4, 1);

@@ -146,7 +146,7 @@ public class LevelTests
 		Assert.True(Shooter.is_game_over);
 		Assert.True(Said("sound: level_failed"));
 		Assert.True(Said("animation: FailSlide on levelfailed"));
-		Assert.Equal("21", Digits("failed_best"));
+		Assert.Equal("12", Digits("failed_best"));
 		Assert.Equal("1", Digits("failed_round"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Total Score1"));
 		System.Collections.Generic.List<string> blinks = new System.Collections.Generic.List<string>();

@@ -30,6 +30,7 @@ static class Play
 	public static bool Said(string text) { return Engine.lines.Any(l => l.Contains(text)); }
 	public static int Count(string text) { return Engine.lines.Count(l => l.Contains(text)); }
 	public static string Texture(string name) { return GameObject.Find(name).GetComponent<Renderer>().material.mainTexture.name; }
-	public static string Digits(string name) { return string.Concat(Enumerable.Range(0, 4).Select(i => GameObject.Find(name + i)).Where(o => o.GetComponent<Renderer>().enabled).Select(o => Texture(o.name))); }
+	// The shown digits in screen order, left to right.
+	public static string Digits(string name) { return string.Concat(Enumerable.Range(0, 4).Select(i => GameObject.Find(name + i)).Where(o => o.GetComponent<Renderer>().enabled).OrderBy(o => o.transform.position.x).Select(o => Texture(o.name))); }
 	public static bool Shown(string name) { return GameObject.Find(name) != null; }
 }
