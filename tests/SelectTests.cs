@@ -13,7 +13,7 @@ public class SelectTests
 	public void ArrowsSlideBetweenStagesAndReachingATargetUnlocksTheNext()
 	{
 		Start("select scene", ("BestScore1", 2000));
-		Assert.Equal("Points: 0/2000", Hint());
+		Assert.Equal("Points: 2000/2000", Hint());
 		Assert.False(Locked());
 		Do("click " + Right, "wait 1.3");
 		Assert.Equal("Points:0/4000", Hint());

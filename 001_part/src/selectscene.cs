@@ -44,8 +44,8 @@ public Texture2D[] yes_texture;
 	int sceneno;
 
 /// <summary>
-/// Copies each BestScoreN into "Total ScoreN" only after total_score was read, so the first hint
-/// shows the value stored before this copy.
+/// Copies each BestScoreN into "Total ScoreN" before total_score is read, so the first hint shows
+/// the same points as the arrows do.
 /// </summary>
 public void Start ()
   {
@@ -55,6 +55,10 @@ public void Start ()
 			GetComponent<AudioSource>().Stop();
 		}
 		Shooter.levelNo=1;
+		PlayerPrefs.SetInt("Total Score"+1,PlayerPrefs.GetInt("BestScore1"));
+		PlayerPrefs.SetInt("Total Score"+2,PlayerPrefs.GetInt("BestScore2"));
+		PlayerPrefs.SetInt("Total Score"+3,PlayerPrefs.GetInt("BestScore3"));
+		PlayerPrefs.SetInt("Total Score"+4,PlayerPrefs.GetInt("BestScore4"));
 		// "Total Score"+1 concatenates to the key "Total Score1", not an arithmetic sum.
 		total_score=PlayerPrefs.GetInt("Total Score"+1);
 		left_renderer.transform.localPosition=new Vector3(-50,-20,-44);
@@ -75,10 +79,6 @@ public void Start ()
 		Vector3 tempPosition =  lock_renderer.transform.localPosition;
 		tempPosition.z =7;
 		lock_renderer.transform.localPosition = tempPosition;
-		PlayerPrefs.SetInt("Total Score"+1,PlayerPrefs.GetInt("BestScore1"));
-		PlayerPrefs.SetInt("Total Score"+2,PlayerPrefs.GetInt("BestScore2"));
-		PlayerPrefs.SetInt("Total Score"+3,PlayerPrefs.GetInt("BestScore3"));
-		PlayerPrefs.SetInt("Total Score"+4,PlayerPrefs.GetInt("BestScore4"));
 		// Sets Shooter.is_show_window_nextsceneopen for scene 1 before any arrow press.
 		openScenewindowshow(1);
 		// Arrow presses are ignored until this is true, which keeps a second slide from starting

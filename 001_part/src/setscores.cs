@@ -189,8 +189,8 @@ public virtual void totalscore_show ()
 	{
 		
 		
-		// Writes the stored field plus the round score, and the field holds the previous round's
-		// score, not the stored total.
+		// Adds the round score to the stored total.
+		total_score = PlayerPrefs.GetInt("Total Score"+sceneNo);
 		PlayerPrefs.SetInt("Total Score"+sceneNo,total_score+score.scores);
 		// Only this round's score is displayed, not the saved running total.
 		total_score = score.scores;
