@@ -202,7 +202,7 @@ public class Shooter : MonoBehaviour {
 					// SendMessage running the receiver before returning.
 					power = throw_ball_calculation.definepower;
 					projectileSpeed = throw_ball_calculation.definespeed;
-					Rigidbody rigidbodyInstance = Instantiate(projectile, transform.position, Quaternion.identity) as Rigidbody;
+					Rigidbody rigidbodyInstance = Instantiate(projectile, transform.position, Quaternion.identity);
 					// Force scales with the vector to the hit point, so a farther target pushes
 					// harder; the upward velocity set next replaces any vertical speed, not adds
 					// to it.
@@ -721,7 +721,7 @@ public class Shooter : MonoBehaviour {
 		// reaches its threshold, e.g. scene 1 needs 2000; scene 4 has no next scene and never
 		// shows it.
 		if ((total_score+score.scores) >= each_screen_score[sceneNo-1] && !is_show_window_nextsceneopen && sceneNo<4){
-			GameObject go = Instantiate (nextscene_window_open,new Vector3(1.2f,32,-52.66117f),Quaternion.identity);
+			Instantiate (nextscene_window_open,new Vector3(1.2f,32,-52.66117f),Quaternion.identity);
 			is_show_window_nextsceneopen = true ;
 			// Setting this stops Update, so the game stays paused until another script clears it.
 			not_now_open_scene = true ;

@@ -120,7 +120,7 @@ public class setscores : MonoBehaviour
 		if(best_score<=9)
 		{
 		// Texture index is the digit value, so best_score_texture needs entries 0 to 9.
-		best_score_renderer[0].material.mainTexture=best_score_texture[best_score] as Texture2D;
+		best_score_renderer[0].material.mainTexture=best_score_texture[best_score];
 					
 		best_score_renderer[1].GetComponent<Renderer>().enabled=false;
 		best_score_renderer[2].GetComponent<Renderer>().enabled=false;
@@ -134,8 +134,8 @@ public class setscores : MonoBehaviour
         a=best_score- (ans*10);
         
         b=ans  ;
-				best_score_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-				best_score_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
+				best_score_renderer[0].material.mainTexture=best_score_texture[a]; 
+				best_score_renderer[1].material.mainTexture=best_score_texture[b]; 
 				best_score_renderer[1].GetComponent<Renderer>().enabled=true;
 				best_score_renderer[2].GetComponent<Renderer>().enabled=false;
 				best_score_renderer[3].GetComponent<Renderer>().enabled=false;
@@ -151,9 +151,9 @@ public class setscores : MonoBehaviour
 		
 		ans-=(b*10);
 		a=ans;
-		   best_score_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-				best_score_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
-				best_score_renderer[2].material.mainTexture=best_score_texture[c] as Texture2D; 
+		   best_score_renderer[0].material.mainTexture=best_score_texture[a]; 
+				best_score_renderer[1].material.mainTexture=best_score_texture[b]; 
+				best_score_renderer[2].material.mainTexture=best_score_texture[c]; 
 				   best_score_renderer[2].GetComponent<Renderer>().enabled=true;
 				best_score_renderer[3].GetComponent<Renderer>().enabled=false;
 		}
@@ -174,10 +174,10 @@ public class setscores : MonoBehaviour
 		a=ans;
 		
 		
-		    best_score_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-			best_score_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
-			best_score_renderer[2].material.mainTexture=best_score_texture[c] as Texture2D; 
-			best_score_renderer[3].material.mainTexture=best_score_texture[d] as Texture2D; 
+		    best_score_renderer[0].material.mainTexture=best_score_texture[a]; 
+			best_score_renderer[1].material.mainTexture=best_score_texture[b]; 
+			best_score_renderer[2].material.mainTexture=best_score_texture[c]; 
+			best_score_renderer[3].material.mainTexture=best_score_texture[d]; 
 		    best_score_renderer[3].GetComponent<Renderer>().enabled=true;
 		}
 	
@@ -197,7 +197,7 @@ public virtual void totalscore_show ()
  
 		if(total_score<=9)
 		{
-		totalscore_renderer[0].material.mainTexture=best_score_texture[total_score] as Texture2D;			
+		totalscore_renderer[0].material.mainTexture=best_score_texture[total_score];			
 		totalscore_renderer[1].GetComponent<Renderer>().enabled=false;
 		totalscore_renderer[2].GetComponent<Renderer>().enabled=false;
 		totalscore_renderer[3].GetComponent<Renderer>().enabled=false;
@@ -210,8 +210,8 @@ public virtual void totalscore_show ()
         a=total_score- (ans*10);
         
         b=ans  ;
-				totalscore_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-				totalscore_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
+				totalscore_renderer[0].material.mainTexture=best_score_texture[a]; 
+				totalscore_renderer[1].material.mainTexture=best_score_texture[b]; 
 				totalscore_renderer[1].GetComponent<Renderer>().enabled=true;
 				totalscore_renderer[2].GetComponent<Renderer>().enabled=false;
 				totalscore_renderer[3].GetComponent<Renderer>().enabled=false;
@@ -227,9 +227,9 @@ public virtual void totalscore_show ()
 		
 		ans-=(b*10);
 		a=ans;
-		   totalscore_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-				totalscore_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
-				totalscore_renderer[2].material.mainTexture=best_score_texture[c] as Texture2D; 
+		   totalscore_renderer[0].material.mainTexture=best_score_texture[a]; 
+				totalscore_renderer[1].material.mainTexture=best_score_texture[b]; 
+				totalscore_renderer[2].material.mainTexture=best_score_texture[c]; 
 				   totalscore_renderer[2].GetComponent<Renderer>().enabled=true;
 				totalscore_renderer[3].GetComponent<Renderer>().enabled=false;
 		}
@@ -249,10 +249,10 @@ public virtual void totalscore_show ()
 		a=ans;
 		
 		
-		    totalscore_renderer[0].material.mainTexture=best_score_texture[a] as Texture2D; 
-			totalscore_renderer[1].material.mainTexture=best_score_texture[b] as Texture2D; 
-			totalscore_renderer[2].material.mainTexture=best_score_texture[c] as Texture2D; 
-			totalscore_renderer[3].material.mainTexture=best_score_texture[d] as Texture2D; 
+		    totalscore_renderer[0].material.mainTexture=best_score_texture[a]; 
+			totalscore_renderer[1].material.mainTexture=best_score_texture[b]; 
+			totalscore_renderer[2].material.mainTexture=best_score_texture[c]; 
+			totalscore_renderer[3].material.mainTexture=best_score_texture[d]; 
 		    totalscore_renderer[3].GetComponent<Renderer>().enabled=true;
 		}
 	
