@@ -26,7 +26,7 @@ public Texture2D[] yes_texture;
 	public AudioClip ButtonSound;
 	
 	private bool can_open_scene=true;
-	private float variable_andle;
+	private float drag_start_x;
 	private bool is_touchonscreen;
 	private bool can_be_moved;
 	public GameObject q;
@@ -115,7 +115,7 @@ public void Start ()
 	    {
 	     can_be_moved=false;
 	     is_touchonscreen=true;
-	     variable_andle=hit.point.x;
+	     drag_start_x=hit.point.x;
 	     if(hit.collider.tag=="left" && finish_first==true)
 	     {
 	     	StartCoroutine(leftarrow());
@@ -159,11 +159,11 @@ public void Start ()
 	    {
 			// A drag counts only after the pointer moves more than 5 world units in x from where
 			// the press started.
-			if(variable_andle-hit.point.x>5)
+			if(drag_start_x-hit.point.x>5)
 			{
 				can_be_moved=true;
 			}
-			else if(variable_andle-hit.point.x<-5)
+			else if(drag_start_x-hit.point.x<-5)
 			{
 				can_be_moved=true;
 			}
@@ -318,7 +318,7 @@ public IEnumerator rightarrow()
      	}
   }
   
-  	public int scorrrr=0;
+  	public int next_sceneno=0;
   	/// <summary>
   	/// Reaching the target unlocks the next scene number. Locking is then decided by this scene's
   	/// own unlockscene flag. Scene 4 reaching its target writes "unlockscene5".
@@ -327,8 +327,8 @@ public IEnumerator rightarrow()
   	{
   		if(obtotal_score>= Score_get_for_next_scene[current_scene_index])
   		{
-  			scorrrr=objsceneno+1;
-  			PlayerPrefs.SetInt("unlockscene"+scorrrr,1);
+  			next_sceneno=objsceneno+1;
+  			PlayerPrefs.SetInt("unlockscene"+next_sceneno,1);
   		}
   		if(PlayerPrefs.GetInt("unlockscene"+objsceneno)==1)
   		{
